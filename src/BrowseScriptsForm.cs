@@ -32,7 +32,7 @@ namespace Intermec.SmartSystems.ScriptConfig
             foreach (string strScriptFilename in strScriptArray)
             {
                 // Parse the file name off of the path/name
-                int indexOfLastSlash = strScriptFilename.LastIndexOf('\\');
+                int indexOfLastSlash = strScriptFilename.LastIndexOf(Path.DirectorySeparatorChar);
                 lbScripts.Items.Add(strScriptFilename.Substring(indexOfLastSlash + 1));
             }
 
