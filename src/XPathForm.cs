@@ -203,7 +203,7 @@ namespace Intermec.SmartSystems.ScriptConfig
             int i;
 
             // does node have a valid attribute collection?
-            int count = inXmlNode.Attributes.Count;
+            int count = (inXmlNode.Attributes != null) ? inXmlNode.Attributes.Count : 0;
             if (count > 0)
             {
                 for (i = 0; i < inXmlNode.Attributes.Count; i++)
@@ -269,7 +269,14 @@ namespace Intermec.SmartSystems.ScriptConfig
             XmlNode docNode = m_xmlDoc.DocumentElement;
             XmlNodeList nodeList;
 
-            nodeList = docNode.SelectNodes(strXPath);
+            try
+            {
+                nodeList = docNode.SelectNodes(strXPath);
+            }
+            catch (XPathException)
+            {
+                return false;
+            }
 
             if (nodeList.Count == 1)
                 return true;
@@ -301,22 +308,22 @@ namespace Intermec.SmartSystems.ScriptConfig
                     validXPath = EvaluateExpression(intstr);
                     if (!validXPath)
                     {
-                        // Second try narrows the attribute by its own value, e.g.
-                        // //@Port[@Port='2'], which is tested against every attribute named Port
-                        // in the document.
-                        intstr = string.Format("//@{0}[@{0}='{1}']{2}", xmlNode.Name, xmlNode.Value, expression);
+                        // Second try narrows the attribute by its own value, e.g. //@Port[.='2'].
+                        // When that is not unique either, the bare attribute step climbs on.
+                        intstr = string.Format("//@{0}[.='{1}']{2}", xmlNode.Name, xmlNode.Value, expression);
                         validXPath = EvaluateExpression(intstr);
                         if (!validXPath)
-                            intstr = expression;
+                            intstr = string.Format("//@{0}{1}", xmlNode.Name, expression);
                     }
                 }
                 else
                 {
-                    // Find Element Xpath
-                    intstr = string.Format("//{0}{1}", xmlNode.Name, expression);
+                    // Find Element Xpath; a text node is stepped to by text()
+                    string name = (xmlNode.NodeType == XmlNodeType.Text) ? "text()" : xmlNode.Name;
+                    intstr = string.Format("//{0}{1}", name, expression);
                     validXPath = EvaluateExpression(intstr);
 
-                    if (!validXPath && xmlNode.Attributes.Count > 0)
+                    if (!validXPath && xmlNode.Attributes != null && xmlNode.Attributes.Count > 0)
                     {
                         StringBuilder sb = new StringBuilder();
                         XmlAttribute att = null;

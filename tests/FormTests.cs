@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -142,6 +143,30 @@ namespace ScriptConfig.Tests
                 add.Show();
                 Assert.Equal("//Data", Choose(add, 1, 1));
             }
+        }
+
+        [Fact]
+        public void TextNodesAndRepeatedAttributesGetPathsOfTheirOwn()
+        {
+            // Text content, a Port repeated with another value and a Symbology repeated with the
+            // same value.
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "ScriptDispatcherEvents.xml"),
+                "<Events><Event Type='Scan' SubType='Barcode'><ScanEvent>" +
+                "<Device Port='1'>Reader</Device><Device Port='2' />" +
+                "<Barcode Symbology=''><Data>code</Data></Barcode></ScanEvent></Event>" +
+                "<Event Type='Rfid' SubType=''><RfidEvent><Tag Symbology='' /></RfidEvent></Event></Events>");
+            Environment.CurrentDirectory = folder;
+
+            using (XPathForm form = new XPathForm(EventTests.Load(EventTests.EventXml), EditMode.Add))
+            {
+                form.Show();
+                Assert.Equal("//Device/text()", Choose(form, 0, 1));
+                Assert.Equal("//@Port[.='1']", Choose(form, 0, 0));
+                Assert.Equal("//Barcode/@Symbology", Choose(form, 2, 0));
+            }
+            Directory.Delete(folder, true);
         }
 
         [Fact]
