@@ -108,7 +108,7 @@ namespace Intermec.SmartSystems.ScriptConfig
                     xmlEx.Load(m_strExampleFileName);
 
                     // Retrieve selected example
-                    XmlNode node = xmlEx.SelectSingleNode(string.Format("//Example[@Name='{0}']", (string)this.comboBoxSamples.SelectedItem));
+                    XmlNode node = xmlEx.SelectSingleNode(string.Format("//Example[@Name='{0}']", this.comboBoxSamples.SelectedItem));
 
                     if (node != null)
                     {
