@@ -310,10 +310,10 @@ namespace Intermec.SmartSystems.ScriptConfig
                     {
                         // Second try narrows the attribute by its own value, e.g. //@Port[.='2'].
                         // When that is not unique either, the bare attribute step climbs on.
-                        intstr = string.Format("//@{0}[.='{1}']{2}", xmlNode.Name, xmlNode.Value, expression);
-                        validXPath = EvaluateExpression(intstr);
-                        if (!validXPath)
-                            intstr = string.Format("//@{0}{1}", xmlNode.Name, expression);
+                        string narrowed = string.Format("//@{0}[.='{1}']{2}", xmlNode.Name, xmlNode.Value, expression);
+                        validXPath = EvaluateExpression(narrowed);
+                        if (validXPath)
+                            intstr = narrowed;
                     }
                 }
                 else
